@@ -1,0 +1,6 @@
+public class GameController
+{
+    public void GameOver() {
+        GameEvents.OnGameOver?.Invoke();
+    }
+}
